@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CharControl : MonoBehaviour {
+
+    public bool selected;
+}
