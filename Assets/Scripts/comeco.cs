@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[System.Serializable]
 public class comeco : MonoBehaviour
 {
     public int tmp;
@@ -24,9 +22,5 @@ public class comeco : MonoBehaviour
                 Application.LoadLevel(0);
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[System.Serializable]
 public class restart : MonoBehaviour
 {
     public virtual void Start()
@@ -14,9 +12,5 @@ public class restart : MonoBehaviour
         {
             Application.LoadLevel(0);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }
