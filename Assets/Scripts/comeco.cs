@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class comeco : MonoBehaviour
 {
-    public int tmp;
+    public int currentLevel;
 
     public virtual void Start()
     {
-        tmp = Application.loadedLevel;
+        currentLevel = Application.loadedLevel;
     }
 
     public virtual void Update()
@@ -15,7 +15,7 @@ public class comeco : MonoBehaviour
         {
             if (Application.loadedLevelName != "End")
             {
-                Application.LoadLevel(tmp + 1);
+                Application.LoadLevel(currentLevel + 1);
             }
             else
             {
